@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, which is not rebuilt here: only the members that the Level2
-// scripts call, and the few that the example and tests need to play the engine's part.
+// Stand-in for the Unity engine, which is not rebuilt here: only what Level2, its example and tests call.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -26,20 +25,14 @@ namespace UnityEngine
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
     }
 
-    public struct Touch
-    {
-        public Vector2 position;
-    }
+    public struct Touch { public Vector2 position; }
 
     public static class Input { public static Touch[] touches = new Touch[0]; }
     public static class Screen { public static int width; }
     public static class Time { public static float deltaTime, timeScale = 1; }
     public static class Mathf { public static float Abs(float f) => System.Math.Abs(f); }
 
-    public class Transform
-    {
-        public Vector3 position;
-    }
+    public class Transform { public Vector3 position; }
 
     public class Component
     {
@@ -47,10 +40,7 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
+    public class Behaviour : Component { public bool enabled = true; }
 
     public class MonoBehaviour : Behaviour { }
 
@@ -65,10 +55,10 @@ namespace UnityEngine
 
     public class GameObject
     {
-        static readonly List<GameObject> scene = new List<GameObject>();
-        readonly List<Component> components = new List<Component>();
+        static readonly List<GameObject> scene = new();
+        readonly List<Component> components = new();
         readonly string name;
-        public Transform transform = new Transform();
+        public Transform transform = new();
 
         public GameObject(string name)
         {
@@ -76,7 +66,7 @@ namespace UnityEngine
             scene.Add(this);
         }
 
-        // The newest object of that name, so a scene built later is found before an older one.
+        // The newest of that name.
         public static GameObject Find(string name) => scene.FindLast(g => g.name == name);
 
         public T AddComponent<T>() where T : Component, new()
@@ -86,7 +76,6 @@ namespace UnityEngine
             return component;
         }
 
-        // Calls the method of that name on each component that has one, private ones too.
         public void SendMessage(string methodName)
         {
             foreach (Component component in components)

@@ -15,7 +15,7 @@ namespace Level2
 
         #endregion
 
-        #region Monobehaviour Methodsla
+        #region Monobehaviour Methods
 
         void Start()
         {
